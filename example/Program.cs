@@ -6,6 +6,7 @@ using Serilog.Extensions.Logging;
 using ZALVATIA.Logging.Shared;
 using ZALVATIA.Logging.Shared.Serilog.Seq;
 using static ZALVATIA.Logging.Shared.CommonLoggerExtension;
+using ILogger = Microsoft.Extensions.Logging.ILogger;
 
 public static class Program
 {
@@ -27,12 +28,12 @@ public static class Program
             + $"{payload.Message}{ansi[eAnsiSequences.Reset]}");
     }
 
-    private static void PlaceOrder(Microsoft.Extensions.Logging.ILogger logger)
+    private static void PlaceOrder(ILogger logger)
     {
         logger.ZALVATIALog().LogInformation("Order placed");
     }
 
-    private static async Task LoadOrdersAsync(Microsoft.Extensions.Logging.ILogger logger)
+    private static async Task LoadOrdersAsync(ILogger logger)
     {
         await Task.Yield();
         logger.ZALVATIALog("some context").LogInformation("Orders loaded");

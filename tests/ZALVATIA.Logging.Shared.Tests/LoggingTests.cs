@@ -40,7 +40,6 @@ namespace ZALVATIA.Logging.Shared.Tests
         public LoggingTests()
         {
             var serilog = new LoggerConfiguration()
-                .MinimumLevel.Verbose()
                 .Enrich.FromLogContext()
                 .WriteTo.Sink(_sink)
                 .CreateLogger();
