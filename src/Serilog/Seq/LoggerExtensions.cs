@@ -19,17 +19,17 @@ namespace ZALVATIA.Logging.Shared.Serilog.Seq
         {           
             // Frame 0 is this method and frame 1 is its direct caller. The helper depends on not
             // being inlined or wrapped, because that would shift which frame is the caller.
-            var _trace = new StackTrace();
+            var trace = new StackTrace();
             try
             {
-                var method = _trace.GetFrame(1).GetMethod();
+                var method = trace.GetFrame(1).GetMethod();
                 var methodName = method.Name;
                 // Async methods and iterators run inside a generated MoveNext. The real name sits
                 // in the declaring type's name between "<" and ">", so "<LoadAsync>d__3" yields
                 // "LoadAsync".
                 if (methodName.Equals("MoveNext"))
                 {
-                    methodName = _trace.GetFrame(1).GetMethod().DeclaringType.Name;
+                    methodName = trace.GetFrame(1).GetMethod().DeclaringType.Name;
                     methodName = methodName.Substring(1, (methodName.IndexOf('>') - 1));
                 }
                 // PushProperty returns an IDisposable that is never disposed here. The property
@@ -52,14 +52,14 @@ namespace ZALVATIA.Logging.Shared.Serilog.Seq
         /// </summary>
         public static ILogger ZALVATIALog(this ILogger logger, string MethodsContext)
         {            
-            var _trace = new StackTrace();
+            var trace = new StackTrace();
             try
             {
-                var method = _trace.GetFrame(1).GetMethod();                
+                var method = trace.GetFrame(1).GetMethod();                
                 var methodName = method.Name;
                 if (methodName.Equals("MoveNext"))
                 {
-                    methodName = _trace.GetFrame(1).GetMethod().DeclaringType.Name;
+                    methodName = trace.GetFrame(1).GetMethod().DeclaringType.Name;
                     methodName = methodName.Substring(1, (methodName.IndexOf('>') - 1));
                 }
                 LogContext.PushProperty("Method", methodName);
