@@ -29,8 +29,8 @@ namespace ZALVATIA.Logging.Shared.Serilog.Seq
                 // "LoadAsync".
                 if (methodName.Equals("MoveNext"))
                 {
-                    methodName = trace.GetFrame(1).GetMethod().DeclaringType.Name;
-                    methodName = methodName.Substring(1, (methodName.IndexOf('>') - 1));
+                    methodName = method.DeclaringType.Name;
+                    methodName = methodName.Substring(1, methodName.IndexOf('>') - 1);
                 }
                 // PushProperty returns an IDisposable that is never disposed here. The property
                 // therefore stays on the current async context after this call returns.
@@ -59,8 +59,8 @@ namespace ZALVATIA.Logging.Shared.Serilog.Seq
                 var methodName = method.Name;
                 if (methodName.Equals("MoveNext"))
                 {
-                    methodName = trace.GetFrame(1).GetMethod().DeclaringType.Name;
-                    methodName = methodName.Substring(1, (methodName.IndexOf('>') - 1));
+                    methodName = method.DeclaringType.Name;
+                    methodName = methodName.Substring(1, methodName.IndexOf('>') - 1);
                 }
                 LogContext.PushProperty("Method", methodName);
                 LogContext.PushProperty("MethodsContext", MethodsContext);
